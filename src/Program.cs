@@ -20,8 +20,11 @@ namespace MessageQuqueTester
 
                     var model = new TestModel();
                     model.Message = Console.ReadLine();
-                    // ReadLine returns null at end of input; with redirected input this loop would
-                    // then spin forever skipping blanks.
+                    // ReadLine returns null at end of input, which ends the program; blank lines are skipped.
+                    if (model.Message == null)
+                    {
+                        return;
+                    }
                     if (string.IsNullOrWhiteSpace(model.Message))
                     {
                         continue;

@@ -1,0 +1,7 @@
+namespace MessageQuque.Business.Model
+{
+    public class TestModel
+    {
+        public string Message { get; set; }
+    }
+}
